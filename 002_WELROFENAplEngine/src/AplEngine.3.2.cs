@@ -5,224 +5,223 @@ namespace WELROFEN.AplEngine
     public static partial class AplEngine
     {
         /// <summary>
-        /// Both Booleans become 0 or 1 and rarg is the receiver of the Int32 call, so the operands
-        /// switch places when passed on. Any pair whose divisor ends up 0 throws
-        /// DivideByZeroException.
+        /// Both Booleans become 0 or 1 and are passed on in their order, larg the divisor, so a
+        /// false larg throws DivideByZeroException.
         /// </summary>
         public static Int32 ARemainder(this Boolean larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[] ARemainder(this Boolean[] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[,] ARemainder(this Boolean[,] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[, ,] ARemainder(this Boolean[, ,] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         /// <summary>
-        /// The Boolean rarg becomes 0 or 1 and is passed on as the receiver, with larg as the
-        /// argument.
+        /// The Boolean rarg becomes 0 or 1 and is passed on as the argument, with larg as the
+        /// receiver.
         /// </summary>
         public static Int32 ARemainder(this Int32 larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static Int32[] ARemainder(this Int32[] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static Int32[,] ARemainder(this Int32[,] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static Int32[, ,] ARemainder(this Int32[, ,] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static double ARemainder(this double larg, Boolean rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[] ARemainder(this double[] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[,] ARemainder(this double[,] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[, ,] ARemainder(this double[, ,] larg, Boolean rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         /// <summary>
-        /// The converted rarg array is the receiver and the converted larg scalar is the argument,
+        /// The converted larg scalar is the receiver and the converted rarg array is the argument,
         /// so the result shape follows rarg.
         /// </summary>
         public static Int32[] ARemainder(this Boolean larg, Boolean[] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[] ARemainder(this Boolean[] larg, Boolean[] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[] ARemainder(this Int32 larg, Boolean[] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static Int32[] ARemainder(this Int32[] larg, Boolean[] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static double[] ARemainder(this double larg, Boolean[] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[] ARemainder(this double[] larg, Boolean[] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static Int32[,] ARemainder(this Boolean larg, Boolean[,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[,] ARemainder(this Boolean[,] larg, Boolean[,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[,] ARemainder(this Int32 larg, Boolean[,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static Int32[,] ARemainder(this Int32[,] larg, Boolean[,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static double[,] ARemainder(this double larg, Boolean[,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[,] ARemainder(this double[,] larg, Boolean[,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static Int32[, ,] ARemainder(this Boolean larg, Boolean[, ,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[, ,] ARemainder(this Boolean[, ,] larg, Boolean[, ,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(ToInt32(rarg));
         }
 
         public static Int32[, ,] ARemainder(this Int32 larg, Boolean[, ,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static Int32[, ,] ARemainder(this Int32[, ,] larg, Boolean[, ,] rarg)
         {
             CheckLicense();
-            return ToInt32(rarg).ARemainder(larg);
+            return larg.ARemainder(ToInt32(rarg));
         }
 
         public static double[, ,] ARemainder(this double larg, Boolean[, ,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[, ,] ARemainder(this double[, ,] larg, Boolean[, ,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         /// <summary>
-        /// Convert.ToInt32 turns the Boolean into 0 or 1. Then rarg becomes the receiver and the
-        /// converted larg the argument.
+        /// Convert.ToInt32 turns the Boolean into 0 or 1. The converted larg stays the receiver and
+        /// rarg the argument.
         /// </summary>
         public static Int32 ARemainder(this Boolean larg, Int32 rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(Convert.ToInt32(larg));
+            return Convert.ToInt32(larg).ARemainder(rarg);
         }
 
         public static Int32[] ARemainder(this Boolean[] larg, Int32 rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(rarg);
         }
 
         public static Int32[,] ARemainder(this Boolean[,] larg, Int32 rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(rarg);
         }
 
         public static Int32[, ,] ARemainder(this Boolean[, ,] larg, Int32 rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(rarg);
         }
 
         /// <summary>
@@ -279,31 +278,31 @@ namespace WELROFEN.AplEngine
         }
 
         /// <summary>
-        /// The Int32 rarg is widened exactly to double and becomes the receiver of the double
+        /// The Int32 rarg is widened exactly to double and becomes the argument of the double
         /// overload.
         /// </summary>
         public static double ARemainder(this double larg, Int32 rarg)
         {
             CheckLicense();
-            return Convert.ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(Convert.ToDouble(rarg));
         }
 
         public static double[] ARemainder(this double[] larg, Int32 rarg)
         {
             CheckLicense();
-            return Convert.ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(Convert.ToDouble(rarg));
         }
 
         public static double[,] ARemainder(this double[,] larg, Int32 rarg)
         {
             CheckLicense();
-            return Convert.ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(Convert.ToDouble(rarg));
         }
 
         public static double[, ,] ARemainder(this double[, ,] larg, Int32 rarg)
         {
             CheckLicense();
-            return Convert.ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(Convert.ToDouble(rarg));
         }
 
         /// <summary>
@@ -313,13 +312,13 @@ namespace WELROFEN.AplEngine
         public static Int32[] ARemainder(this Boolean larg, Int32[] rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(Convert.ToInt32(larg));
+            return Convert.ToInt32(larg).ARemainder(rarg);
         }
 
         public static Int32[] ARemainder(this Boolean[] larg, Int32[] rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(rarg);
         }
 
         /// <summary>
@@ -351,25 +350,25 @@ namespace WELROFEN.AplEngine
         public static double[] ARemainder(this double larg, Int32[] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[] ARemainder(this double[] larg, Int32[] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static Int32[,] ARemainder(this Boolean larg, Int32[,] rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(Convert.ToInt32(larg));
+            return Convert.ToInt32(larg).ARemainder(rarg);
         }
 
         public static Int32[,] ARemainder(this Boolean[,] larg, Int32[,] rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(rarg);
         }
 
         /// <summary>
@@ -402,25 +401,25 @@ namespace WELROFEN.AplEngine
         public static double[,] ARemainder(this double larg, Int32[,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[,] ARemainder(this double[,] larg, Int32[,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static Int32[, ,] ARemainder(this Boolean larg, Int32[, ,] rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(Convert.ToInt32(larg));
+            return Convert.ToInt32(larg).ARemainder(rarg);
         }
 
         public static Int32[, ,] ARemainder(this Boolean[, ,] larg, Int32[, ,] rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToInt32(larg));
+            return ToInt32(larg).ARemainder(rarg);
         }
 
         /// <summary>
@@ -454,35 +453,35 @@ namespace WELROFEN.AplEngine
         public static double[, ,] ARemainder(this double larg, Int32[, ,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         public static double[, ,] ARemainder(this double[, ,] larg, Int32[, ,] rarg)
         {
             CheckLicense();
-            return ToDouble(rarg).ARemainder(larg);
+            return larg.ARemainder(ToDouble(rarg));
         }
 
         /// <summary>
-        /// The Boolean becomes 0.0 or 1.0 and is passed as the argument, while the double rarg is
-        /// the receiver.
+        /// The Boolean becomes 0.0 or 1.0 and is the receiver, while the double rarg is the
+        /// argument.
         /// </summary>
         public static double ARemainder(this Boolean larg, double rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(Convert.ToDouble(larg));
+            return Convert.ToDouble(larg).ARemainder(rarg);
         }
 
         public static double[] ARemainder(this Boolean[] larg, double rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToDouble(larg));
+            return ToDouble(larg).ARemainder(rarg);
         }
 
         public static double[,] ARemainder(this Boolean[,] larg, double rarg)
         {
             CheckLicense();
-            return rarg.ARemainder(ToDouble(larg));
+            return ToDouble(larg).ARemainder(rarg);
         }
     }
 }

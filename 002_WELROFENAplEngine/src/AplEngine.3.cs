@@ -270,59 +270,58 @@ namespace WELROFEN.AplEngine
 		#region Fonction + scalaire
 		#region Var
 		/// <summary>
-		/// Swaps the operands and delegates to ALog(int, int), whose left operand is the base. In
-		/// that call ToInt32(rarg) is the base and ToInt32(larg) is the value.
+		/// Delegates to ALog(int, int), whose left operand is the base: ToInt32(larg) is the base
+		/// and ToInt32(rarg) is the value.
 		/// </summary>
 		public static double ALog(this bool larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		/// <summary>
-		/// Delegates with ToInt32(rarg) as the base and larg as the value.
+		/// Delegates with larg as the base and ToInt32(rarg) as the value.
 		/// </summary>
 		public static double ALog(this int larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		/// <summary>
-		/// Delegates with the converted rarg as the base and larg as the value.
+		/// Delegates with larg as the base and the converted rarg as the value.
 		/// </summary>
 		public static double ALog(this double larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#region Matricee+
 		/// <summary>
-		/// Delegates to ALog(int, int[]), so the scalar ToInt32(rarg) becomes the base for every
-		/// element of larg.
+		/// Delegates to ALog(int[], int), so every element of larg is a base for the scalar
+		/// ToInt32(rarg).
 		/// </summary>
 		public static double[] ALog(this bool[] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[] ALog(this int[] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[] ALog(this double[] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		/// <summary>
-		/// The argument order is swapped, so the converted rarg array becomes the base array and
-		/// larg the value.
+		/// The converted larg is the base for every element of the converted rarg array.
 		/// </summary>
 		public static double[] ALog(this bool larg, bool[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		/// <summary>
 		/// Delegates to ALog(int[], int[]), which pairs elements by index and sizes from its second
@@ -331,139 +330,139 @@ namespace WELROFEN.AplEngine
 		public static double[] ALog(this bool[] larg, bool[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[] ALog(this int larg, bool[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[] ALog(this int[] larg, bool[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[] ALog(this double larg, bool[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[] ALog(this double[] larg, bool[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#region Array2D+
 		/// <summary>
-		/// The converted rarg scalar becomes the base for every cell of larg.
+		/// Every cell of larg is a base for the converted rarg scalar.
 		/// </summary>
 		public static double[,] ALog(this bool[,] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[,] ALog(this int[,] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[,] ALog(this double[,] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,] ALog(this bool larg, bool[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[,] ALog(this bool[,] larg, bool[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[,] ALog(this int larg, bool[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[,] ALog(this int[,] larg, bool[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[,] ALog(this double larg, bool[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,] ALog(this double[,] larg, bool[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#region Array3d+
 		/// <summary>
-		/// The converted rarg scalar becomes the base for every cell of larg.
+		/// Every cell of larg is a base for the converted rarg scalar.
 		/// </summary>
 		public static double[,,] ALog(this bool[,,] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[,,] ALog(this int[,,] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[,,] ALog(this double[,,] larg, bool rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,,] ALog(this bool larg, bool[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[,,] ALog(this bool[,,] larg, bool[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), ToInt32(larg));
+			return ALog(ToInt32(larg), ToInt32(rarg));
 		}
 		public static double[,,] ALog(this int larg, bool[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[,,] ALog(this int[,,] larg, bool[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToInt32(rarg), larg);
+			return ALog(larg, ToInt32(rarg));
 		}
 		public static double[,,] ALog(this double larg, bool[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,,] ALog(this double[,,] larg, bool[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#endregion
 		#region Fonction scalaire +
 		#region Var
 		/// <summary>
-		/// Delegates with rarg as the base and ToInt32(larg) as the value.
+		/// Delegates with ToInt32(larg) as the base and rarg as the value.
 		/// </summary>
 		public static double ALog(this bool larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		/// <summary>
 		/// APL-style dyadic log: the left operand is the base and the right operand is the value.
@@ -476,27 +475,26 @@ namespace WELROFEN.AplEngine
 			return Math.Log(rarg, larg);
 		}
 		/// <summary>
-		/// Widens rarg to double and swaps the operands, so rarg becomes the base passed to
-		/// ALog(double, double).
+		/// Widens rarg to double, and larg stays the base passed to ALog(double, double).
 		/// </summary>
 		public static double ALog(this double larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#region Matricee+
 		/// <summary>
-		/// Delegates to ALog(int, int[]) with rarg as the base applied to each element.
+		/// Delegates to ALog(int[], int), each element of larg being a base for rarg.
 		/// </summary>
 		public static double[] ALog(this bool[] larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		/// <summary>
-		/// Here rarg is the base and each larg element is the value. For example, larg {1, 9} with
-		/// rarg 3 gives {0, 2}.
+		/// Here each larg element is the base and rarg is the value. For example, larg {1, 9} with
+		/// rarg 3 gives {NaN, 0.5}.
 		/// </summary>
 		public static double[] ALog(this int[] larg, int rarg)
 		{
@@ -509,17 +507,17 @@ namespace WELROFEN.AplEngine
 		public static double[] ALog(this double[] larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[] ALog(this bool larg, int[] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		public static double[] ALog(this bool[] larg, int[] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		/// <summary>
 		/// Scalar base with an array of values, sized from rarg. For example, 2 with {1, 4, 8}
@@ -548,22 +546,22 @@ namespace WELROFEN.AplEngine
 		public static double[] ALog(this double larg, int[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[] ALog(this double[] larg, int[] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#region Array2D+
 		public static double[,] ALog(this bool[,] larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		/// <summary>
-		/// rarg is the base for every cell of larg. The shape comes from larg.
+		/// Every cell of larg is a base for rarg. The shape comes from larg.
 		/// </summary>
 		public static double[,] ALog(this int[,] larg, int rarg)
 		{
@@ -577,17 +575,17 @@ namespace WELROFEN.AplEngine
 		public static double[,] ALog(this double[,] larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,] ALog(this bool larg, int[,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		public static double[,] ALog(this bool[,] larg, int[,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		/// <summary>
 		/// The shape comes from rarg, with the scalar larg as the base for every cell.
@@ -616,22 +614,22 @@ namespace WELROFEN.AplEngine
 		public static double[,] ALog(this double larg, int[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,] ALog(this double[,] larg, int[,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#region Array3d+
 		public static double[,,] ALog(this bool[,,] larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		/// <summary>
-		/// rarg is the base for every cell of larg.
+		/// Every cell of larg is a base for rarg.
 		/// </summary>
 		public static double[,,] ALog(this int[,,] larg, int rarg)
 		{
@@ -646,17 +644,17 @@ namespace WELROFEN.AplEngine
 		public static double[,,] ALog(this double[,,] larg, int rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,,] ALog(this bool larg, int[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		public static double[,,] ALog(this bool[,,] larg, int[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToInt32(larg));
+			return ALog(ToInt32(larg), rarg);
 		}
 		/// <summary>
 		/// The shape comes from rarg, with the scalar larg as the base.
@@ -687,30 +685,30 @@ namespace WELROFEN.AplEngine
 		public static double[,,] ALog(this double larg, int[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		public static double[,,] ALog(this double[,,] larg, int[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(ToDouble(rarg), larg);
+			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
 		#endregion
 		#region Fonction + scalaire
 		#region Var
 		/// <summary>
-		/// Delegates to ALog(double, double) with rarg as the base and the converted larg as the
+		/// Delegates to ALog(double, double) with the converted larg as the base and rarg as the
 		/// value.
 		/// </summary>
 		public static double ALog(this bool larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double ALog(this int larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		/// <summary>
 		/// The left operand is the base and the right operand is the value. For example, ALog(10.0,
@@ -726,15 +724,15 @@ namespace WELROFEN.AplEngine
 		public static double[] ALog(this bool[] larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[] ALog(this int[] larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		/// <summary>
-		/// rarg is the base for each larg element. For example, {4, 16} with rarg 2 gives {2, 4}.
+		/// Each larg element is a base for rarg. For example, {4, 16} with rarg 2 gives {0.5, 0.25}.
 		/// </summary>
 		public static double[] ALog(this double[] larg, double rarg)
 		{
@@ -747,22 +745,22 @@ namespace WELROFEN.AplEngine
 		public static double[] ALog(this bool larg, double[] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[] ALog(this bool[] larg, double[] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[] ALog(this int larg, double[] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[] ALog(this int[] larg, double[] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		/// <summary>
 		/// The shape comes from rarg, with larg as the shared base.
@@ -792,15 +790,15 @@ namespace WELROFEN.AplEngine
 		public static double[,] ALog(this bool[,] larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,] ALog(this int[,] larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		/// <summary>
-		/// rarg is the base for each cell. The shape comes from larg.
+		/// Each cell of larg is a base for rarg. The shape comes from larg.
 		/// </summary>
 		public static double[,] ALog(this double[,] larg, double rarg)
 		{
@@ -814,22 +812,22 @@ namespace WELROFEN.AplEngine
 		public static double[,] ALog(this bool larg, double[,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,] ALog(this bool[,] larg, double[,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,] ALog(this int larg, double[,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,] ALog(this int[,] larg, double[,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		/// <summary>
 		/// The shape comes from rarg, with the scalar larg as the base.
@@ -860,15 +858,15 @@ namespace WELROFEN.AplEngine
 		public static double[,,] ALog(this bool[,,] larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,,] ALog(this int[,,] larg, double rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		/// <summary>
-		/// rarg is the base for each cell of larg.
+		/// Each cell of larg is a base for rarg.
 		/// </summary>
 		public static double[,,] ALog(this double[,,] larg, double rarg)
 		{
@@ -883,22 +881,22 @@ namespace WELROFEN.AplEngine
 		public static double[,,] ALog(this bool larg, double[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,,] ALog(this bool[,,] larg, double[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,,] ALog(this int larg, double[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		public static double[,,] ALog(this int[,,] larg, double[,,] rarg)
 		{
 			CheckLicense();
-			return ALog(rarg, ToDouble(larg));
+			return ALog(ToDouble(larg), rarg);
 		}
 		/// <summary>
 		/// The shape comes from rarg, with larg as the shared base.
