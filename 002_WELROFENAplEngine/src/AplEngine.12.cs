@@ -1835,7 +1835,7 @@ namespace WELROFEN.AplEngine
       // A zero-width matrix returns early, so each row yields one without reaching the multiply
       // loop.
       if (values.GetLength(1) == 0)
-        return ARho<int>(values.GetLength(0), 1);
+        return ARho<int>(1, values.GetLength(0));
       int[] result = new int[values.GetLength(0)];
       for (int index1 = 0; index1 < values.GetLength(0); ++index1)
       {
@@ -1892,7 +1892,7 @@ namespace WELROFEN.AplEngine
       {
         // With no rows, each column gets the empty product one.
         if (values.GetLength(0) == 0)
-          return ARho<int>(values.GetLength(1), 1);
+          return ARho<int>(1, values.GetLength(1));
         int[] result = new int[values.GetLength(1)];
         // Every column is seeded before any row is multiplied in, because the loop below walks
         // rows in the outer position. For example, {2,1,7} gives 2*1*7 = 14 for column zero.
@@ -1907,7 +1907,7 @@ namespace WELROFEN.AplEngine
       }
       // With no columns, each row gets the empty product one.
       if (values.GetLength(1) == 0)
-        return ARho<int>(values.GetLength(0), 1);
+        return ARho<int>(1, values.GetLength(0));
       int[] result1 = new int[values.GetLength(0)];
       for (int index1 = 0; index1 < values.GetLength(0); ++index1)
       {
@@ -1953,7 +1953,7 @@ namespace WELROFEN.AplEngine
       // When the last dimension is empty, the result keeps the first two lengths with every cell
       // set to one.
       if (values.GetLength(2) == 0)
-        return ARho<int>(values.GetLength(0), values.GetLength(1), 1);
+        return ARho<int>(1, values.GetLength(0), values.GetLength(1));
       int[,] result = new int[values.GetLength(0), values.GetLength(1)];
       for (int index1 = 0; index1 < values.GetLength(0); ++index1)
       {
@@ -2019,7 +2019,7 @@ namespace WELROFEN.AplEngine
         // An empty leading dimension leaves nothing to multiply, so the result is built directly
         // from the other two lengths with every cell set to one.
         if (values.GetLength(0) == 0)
-          return ARho<int>(values.GetLength(1), values.GetLength(2), 1);
+          return ARho<int>(1, values.GetLength(1), values.GetLength(2));
         result = new int[values.GetLength(1), values.GetLength(2)];
         // New int arrays start at zero, so every cell must be seeded with one before the loop
         // multiplies into it. Without this every product would stay zero.
@@ -2044,7 +2044,7 @@ namespace WELROFEN.AplEngine
         // Any axis that is not zero or one reaches the last branch, so it is reduced along the
         // final dimension.
         if (values.GetLength(1) == 0)
-          return ARho<int>(values.GetLength(0), values.GetLength(2), 1);
+          return ARho<int>(1, values.GetLength(0), values.GetLength(2));
         result = new int[values.GetLength(0), values.GetLength(2)];
         for (index1 = 0; index1 < values.GetLength(0); ++index1)
         {
@@ -2066,7 +2066,7 @@ namespace WELROFEN.AplEngine
         // Any axis value other than zero or one, negative values included, lands here and reduces
         // the final dimension.
         if (values.GetLength(2) == 0)
-          return ARho<int>(values.GetLength(0), values.GetLength(1), 1);
+          return ARho<int>(1, values.GetLength(0), values.GetLength(1));
         result = new int[values.GetLength(0), values.GetLength(1)];
         for (index1 = 0; index1 < values.GetLength(0); ++index1)
         {
@@ -2162,8 +2162,6 @@ namespace WELROFEN.AplEngine
     {
       // A zero-width matrix yields one value of 1.0 per row.
       AplEngine.CheckLicense();
-      // The arguments to ARho are passed here with the value first, which is the reverse of the
-      // int overloads, where the count comes first.
       if (values.GetLength(1) == 0)
         return ARho<double>(1.0, values.GetLength(0));
       double[] result = new double[values.GetLength(0)];

@@ -104,9 +104,9 @@ namespace WELROFEN.AplEngine
 				return 1;
 			else
 			{
-				var result = 0;
-				for (var i = 0; i < values.Length; ++i)
-					result /= values[i];
+				var result = values[values.Length - 1];
+				for (var i = values.Length - 2; i >= 0; --i)
+					result = values[i] / result;
 				return result;
 			}
 		}
@@ -120,13 +120,13 @@ namespace WELROFEN.AplEngine
 			// With no columns, every row reduces to the empty-reduction value, and the result has
 			// one entry per row.
 			if (values.GetLength(1) == 0)
-				return ARho<int>(values.GetLength(0), 1);
+				return ARho<int>(1, values.GetLength(0));
 			else
 			{
 				var result = new int[values.GetLength(0)];
 				for (var i = 0; i < values.GetLength(0); ++i)
-					for (var j = 0; j < values.GetLength(1); ++j)
-						result[i] /= values[i, j];
+					for (var j = values.GetLength(1) - 1; j >= 0; --j)
+						result[i] = j == values.GetLength(1) - 1 ? values[i, j] : values[i, j] / result[i];
 				return result;
 			}
 		}
@@ -141,26 +141,26 @@ namespace WELROFEN.AplEngine
 			if (axis == 0)
 			{
 				if (values.GetLength(0) == 0)
-					return ARho<int>(values.GetLength(1), 1);
+					return ARho<int>(1, values.GetLength(1));
 				else
 				{
 					var result = new int[values.GetLength(1)];
-					for (var i = 0; i < values.GetLength(0); ++i)
+					for (var i = values.GetLength(0) - 1; i >= 0; --i)
 						for (var j = 0; j < values.GetLength(1); ++j)
-							result[j] /= values[i, j];
+							result[j] = i == values.GetLength(0) - 1 ? values[i, j] : values[i, j] / result[j];
 					return result;
 				}
 			}
 			else
 			{
 				if (values.GetLength(1) == 0)
-					return ARho<int>(values.GetLength(0), 1);
+					return ARho<int>(1, values.GetLength(0));
 				else
 				{
 					var result = new int[values.GetLength(0)];
 					for (var i = 0; i < values.GetLength(0); ++i)
-						for (var j = 0; j < values.GetLength(1); ++j)
-							result[i] /= values[i, j];
+						for (var j = values.GetLength(1) - 1; j >= 0; --j)
+							result[i] = j == values.GetLength(1) - 1 ? values[i, j] : values[i, j] / result[i];
 					return result;
 				}
 			}
@@ -174,14 +174,14 @@ namespace WELROFEN.AplEngine
 		{
 			CheckLicense();
 			if (values.GetLength(2) == 0)
-				return ARho<int>(values.GetLength(0), values.GetLength(1), 1);
+				return ARho<int>(1, values.GetLength(0), values.GetLength(1));
 			else
 			{
 				var result = new int[values.GetLength(0), values.GetLength(1)];
 				for (var i = 0; i < values.GetLength(0); ++i)
 					for (var j = 0; j < values.GetLength(1); ++j)
-						for (var k = 0; k < values.GetLength(2); ++k)
-							result[i, j] /= values[i, j, k];
+						for (var k = values.GetLength(2) - 1; k >= 0; --k)
+							result[i, j] = k == values.GetLength(2) - 1 ? values[i, j, k] : values[i, j, k] / result[i, j];
 				return result;
 			}
 		}
@@ -196,42 +196,42 @@ namespace WELROFEN.AplEngine
 			if (axis == 0)
 			{
 				if (values.GetLength(0) == 0)
-					return ARho<int>(values.GetLength(1), values.GetLength(2), 1);
+					return ARho<int>(1, values.GetLength(1), values.GetLength(2));
 				else
 				{
 					var result = new int[values.GetLength(1), values.GetLength(2)];
-					for (var i = 0; i < values.GetLength(0); ++i)
+					for (var i = values.GetLength(0) - 1; i >= 0; --i)
 						for (var j = 0; j < values.GetLength(1); ++j)
 							for (var k = 0; k < values.GetLength(2); ++k)
-								result[j, k] /= values[i, j, k];
+								result[j, k] = i == values.GetLength(0) - 1 ? values[i, j, k] : values[i, j, k] / result[j, k];
 					return result;
 				}
 			}
 			else if (axis == 1)
 			{
 				if (values.GetLength(1) == 0)
-					return ARho<int>(values.GetLength(0), values.GetLength(2), 1);
+					return ARho<int>(1, values.GetLength(0), values.GetLength(2));
 				else
 				{
 					var result = new int[values.GetLength(0), values.GetLength(2)];
 					for (var i = 0; i < values.GetLength(0); ++i)
-						for (var j = 0; j < values.GetLength(1); ++j)
+						for (var j = values.GetLength(1) - 1; j >= 0; --j)
 							for (var k = 0; k < values.GetLength(2); ++k)
-								result[i, k] /= values[i, j, k];
+								result[i, k] = j == values.GetLength(1) - 1 ? values[i, j, k] : values[i, j, k] / result[i, k];
 					return result;
 				}
 			}
 			else
 			{
 				if (values.GetLength(2) == 0)
-					return ARho<int>(values.GetLength(0), values.GetLength(1), 1);
+					return ARho<int>(1, values.GetLength(0), values.GetLength(1));
 				else
 				{
 					var result = new int[values.GetLength(0), values.GetLength(1)];
 					for (var i = 0; i < values.GetLength(0); ++i)
 						for (var j = 0; j < values.GetLength(1); ++j)
-							for (var k = 0; k < values.GetLength(2); ++k)
-								result[i, j] /= values[i, j, k];
+							for (var k = values.GetLength(2) - 1; k >= 0; --k)
+								result[i, j] = k == values.GetLength(2) - 1 ? values[i, j, k] : values[i, j, k] / result[i, j];
 					return result;
 				}
 			}
@@ -254,9 +254,9 @@ namespace WELROFEN.AplEngine
 				return 1;
 			else
 			{
-				var result = 0d;
-				for (var i = 0; i < values.Length; ++i)
-					result /= values[i];
+				var result = values[values.Length - 1];
+				for (var i = values.Length - 2; i >= 0; --i)
+					result = values[i] / result;
 				return result;
 			}
 		}
@@ -274,8 +274,8 @@ namespace WELROFEN.AplEngine
 			{
 				var result = new double[values.GetLength(0)];
 				for (var i = 0; i < values.GetLength(0); ++i)
-					for (var j = 0; j < values.GetLength(1); ++j)
-						result[i] /= values[i, j];
+					for (var j = values.GetLength(1) - 1; j >= 0; --j)
+						result[i] = j == values.GetLength(1) - 1 ? values[i, j] : values[i, j] / result[i];
 				return result;
 			}
 		}
@@ -294,9 +294,9 @@ namespace WELROFEN.AplEngine
 				else
 				{
 					var result = new double[values.GetLength(1)];
-					for (var i = 0; i < values.GetLength(0); ++i)
+					for (var i = values.GetLength(0) - 1; i >= 0; --i)
 						for (var j = 0; j < values.GetLength(1); ++j)
-							result[j] /= values[i, j];
+							result[j] = i == values.GetLength(0) - 1 ? values[i, j] : values[i, j] / result[j];
 					return result;
 				}
 			}
@@ -308,8 +308,8 @@ namespace WELROFEN.AplEngine
 				{
 					var result = new double[values.GetLength(0)];
 					for (var i = 0; i < values.GetLength(0); ++i)
-						for (var j = 0; j < values.GetLength(1); ++j)
-							result[i] /= values[i, j];
+						for (var j = values.GetLength(1) - 1; j >= 0; --j)
+							result[i] = j == values.GetLength(1) - 1 ? values[i, j] : values[i, j] / result[i];
 					return result;
 				}
 			}
@@ -328,8 +328,8 @@ namespace WELROFEN.AplEngine
 				var result = new double[values.GetLength(0), values.GetLength(1)];
 				for (var i = 0; i < values.GetLength(0); ++i)
 					for (var j = 0; j < values.GetLength(1); ++j)
-						for (var k = 0; k < values.GetLength(2); ++k)
-							result[i, j] /= values[i, j, k];
+						for (var k = values.GetLength(2) - 1; k >= 0; --k)
+							result[i, j] = k == values.GetLength(2) - 1 ? values[i, j, k] : values[i, j, k] / result[i, j];
 				return result;
 			}
 		}
@@ -348,10 +348,10 @@ namespace WELROFEN.AplEngine
 				else
 				{
 					var result = new double[values.GetLength(1), values.GetLength(2)];
-					for (var i = 0; i < values.GetLength(0); ++i)
+					for (var i = values.GetLength(0) - 1; i >= 0; --i)
 						for (var j = 0; j < values.GetLength(1); ++j)
 							for (var k = 0; k < values.GetLength(2); ++k)
-								result[j, k] /= values[i, j, k];
+								result[j, k] = i == values.GetLength(0) - 1 ? values[i, j, k] : values[i, j, k] / result[j, k];
 					return result;
 				}
 			}
@@ -363,9 +363,9 @@ namespace WELROFEN.AplEngine
 				{
 					var result = new double[values.GetLength(0), values.GetLength(2)];
 					for (var i = 0; i < values.GetLength(0); ++i)
-						for (var j = 0; j < values.GetLength(1); ++j)
+						for (var j = values.GetLength(1) - 1; j >= 0; --j)
 							for (var k = 0; k < values.GetLength(2); ++k)
-								result[i, k] /= values[i, j, k];
+								result[i, k] = j == values.GetLength(1) - 1 ? values[i, j, k] : values[i, j, k] / result[i, k];
 					return result;
 				}
 			}
@@ -378,8 +378,8 @@ namespace WELROFEN.AplEngine
 					var result = new double[values.GetLength(0), values.GetLength(1)];
 					for (var i = 0; i < values.GetLength(0); ++i)
 						for (var j = 0; j < values.GetLength(1); ++j)
-							for (var k = 0; k < values.GetLength(2); ++k)
-								result[i, j] /= values[i, j, k];
+							for (var k = values.GetLength(2) - 1; k >= 0; --k)
+								result[i, j] = k == values.GetLength(2) - 1 ? values[i, j, k] : values[i, j, k] / result[i, j];
 					return result;
 				}
 			}
