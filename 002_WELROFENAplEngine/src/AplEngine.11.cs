@@ -99,7 +99,25 @@ namespace WELROFEN.AplEngine
         public static T[,,] ARotate<T>(this T[,,] values, int[] n, int axis)
         {
             CheckLicense();
-            throw new NotImplementedException("Method overload not yet implemented!");
+            if (axis != 0 && axis != 1 && axis != 2)
+                throw new Exception("AXIS ERROR");
+            // As in the matrix overload, each line along axis is rotated by its own count. n is the
+            // ravel of APL's count matrix: the lines are taken in row-major order of the two other
+            // axes, so for axis 2 the line at plane p, row r uses n[p * rows + r].
+            int[] rho = values.ARho();
+            int countRows = axis == 0 ? rho[1] : rho[0], countCols = axis == 2 ? rho[1] : rho[2];
+            var result = new T[rho[0], rho[1], rho[2]];
+            for (int a = 0; a < countRows; a++)
+                for (int b = 0; b < countCols; b++)
+                {
+                    T[] line = axis == 0 ? values.AIndex(null, a, b) : axis == 1 ? values.AIndex(a, null, b) : values.AIndex(a, b, null);
+                    line = line.ARotate(n[a * countCols + b]);
+                    for (int i = 0; i < line.Length; i++)
+                        if (axis == 0) result[i, a, b] = line[i];
+                        else if (axis == 1) result[a, i, b] = line[i];
+                        else result[a, b, i] = line[i];
+                }
+            return result;
         }
 
         #endregion
@@ -451,11 +469,9 @@ namespace WELROFEN.AplEngine
             if (itemsToRemove == null || itemsToRemove.Count == 0)
                 return mainList;
 
-            // List.Remove drops only the first match, so each item in the right argument removes
-            // one occurrence: "aab" without "a" gives "ab". WithoutSub instead drops every
-            // occurrence.
-            for (int i = 0; i < itemsToRemove.Count; i++)
-                mainList.Remove(itemsToRemove[i]);
+            // Every occurrence of each item in the right argument is dropped, as in WithoutSub:
+            // "aab" without "a" gives "b".
+            mainList.RemoveAll(itemsToRemove.Contains);
 
             return mainList;
         }

@@ -851,9 +851,10 @@ namespace WELROFEN.AplEngine
             {
                 CheckLicense();
                 var ResultVector = (object[])larg[i];
-                // rarg is a 1-based position: 1 picks the first item of each inner array. Zero, or
-                // a value beyond any inner array's length, throws IndexOutOfRangeException.
-                Result[i] = ResultVector[rarg - 1];
+                // rarg is a 0-based position: 0 picks the first item of each inner array. A
+                // negative value, or one beyond any inner array's length, throws
+                // IndexOutOfRangeException.
+                Result[i] = ResultVector[rarg];
             }
             return Result;
         }
