@@ -14,6 +14,7 @@ namespace WELROFEN.AplEngine.Tests
             Assert.Equal(new[] { 9, 8 }, 10.AMinus(new[] { 1, 2 }));
             Assert.Equal(new[] { 20, 30 }, 10.ATimes(new[] { 2, 3 }));
             Assert.Equal(new[] { 5, 3 }, 10.ADivide(new[] { 2, 3 }));
+            Assert.Equal(new[,] { { 2, 1 } }, new[,] { { 4, 9 } }.ADivide(new[,] { { 2, 5 } }));
             Assert.Equal(new[] { 5.0, 2.5 }, 10.0.ADivide(new[] { 2.0, 4.0 }));
             Assert.Equal(new[] { 1.0, 8.0 }, 2.APower(new[] { 0, 3 }));
             Assert.Equal(new[] { 3, 5 }, 3.AMax(new[] { 1, 5 }));
@@ -24,6 +25,7 @@ namespace WELROFEN.AplEngine.Tests
             var a = new[,] { { 1.0, 2.0 }, { 8.0, 9.0 } };
             var b = new[,] { { 4.0, 3.0 }, { 2.0, 3.0 } };
             Assert.Equal(new[,] { { 5.0, 5.0 }, { 10.0, 12.0 } }, a.APlus(b));
+            Assert.Equal(new[,] { { -3.0, -1.0 }, { 6.0, 6.0 } }, a.AMinus(b));
             Assert.Equal(new[,] { { 4.0, 6.0 }, { 16.0, 27.0 } }, a.ATimes(b));
             Assert.Equal(new[,] { { 0.25, 2.0 / 3 }, { 4.0, 3.0 } }, a.ADivide(b));
             Assert.Equal(new[,] { { 1.0, 8.0 }, { 64.0, 729.0 } }, a.APower(b));

@@ -83,7 +83,7 @@ namespace WELROFEN.AplEngine.Tests
         {
             Assert.InRange(6.ARoll(), 0, 5);
             var rolls = new[] { 1, 3, 1000 }.ARoll();
-            Assert.Equal(new[] { 0 }, new[] { rolls[0] });
+            Assert.Equal(0, rolls[0]);
             Assert.InRange(rolls[1], 0, 2);
             var grid = new[,] { { 1, 2, 3 }, { 4, 5, 6 } }.ARoll();
             Assert.Equal(new[] { 2, 3 }, grid.ARho());
