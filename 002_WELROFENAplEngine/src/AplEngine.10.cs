@@ -882,7 +882,7 @@ namespace WELROFEN.AplEngine
                 // Searching from i rather than from the end of the last match is what lets
                 // overlapping matches be found.
                 index = str1.IndexOf(str2, i);
-                if (index >= 0)
+                if (index >= 0 && index < loopCount)
                 {
                     CheckLicense();
                     result[index] = 1;
@@ -1521,7 +1521,7 @@ namespace WELROFEN.AplEngine
             T[] x = new T[values.Length];
             // Reducing large shifts modulo the length keeps the start offset in range; for length
             // 5, n = 7 becomes 2.
-            if (Math.Abs(n) >= values.Length) n %= values.Length;
+            if (values.Length > 0 && Math.Abs(n) >= values.Length) n %= values.Length;
             // A negative shift counts from the end; for length 5, n = -2 becomes 3.
             if (n < 0) n = values.Length + n;
             // The result starts at element n and wraps round, so 1 2 3 4 5 rotated by 2 gives 3 4

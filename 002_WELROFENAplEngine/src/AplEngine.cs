@@ -600,7 +600,7 @@ namespace WELROFEN.AplEngine
             // range rules apply per element: 0 gives 0 and a negative value throws.
             var Result = new int[max.Length];
             for (int i = 0; i < Result.Length; i += 1)
-                Result[i] = random.Next(0, max[i]);
+                lock (typeof(System.Random)) Result[i] = random.Next(0, max[i]);
             return Result;
         }
 
@@ -620,7 +620,7 @@ namespace WELROFEN.AplEngine
             var Result = new int[max.GetLength(0), max.GetLength(1)];
             for (int i = 0; i < Result.GetLength(0); i += 1)
                 for (int j = 0; j < Result.GetLength(1); j += 1)
-                    Result[i, j] = random.Next(0, max[i, j]);
+                    lock (typeof(System.Random)) Result[i, j] = random.Next(0, max[i, j]);
             return Result;
         }
 

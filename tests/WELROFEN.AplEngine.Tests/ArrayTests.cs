@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using WELROFEN.AplEngine;
 using Xunit;
 
@@ -52,6 +53,7 @@ namespace WELROFEN.AplEngine.Tests
             Assert.Equal(new[] { 3, 1, 2 }, new[] { 3, 1, 3, 2, 1 }.AUnique());
             Assert.Equal(new[,] { { 1, 0, 1, 0 }, { 0, 1, 0, 0 } }, AplEngine.AFind("ab", new[] { "abab", "xab" }));
             Assert.Equal(new[] { 1, 1, 0 }, AplEngine.QuadSS("aaa", "aa"));
+            Assert.Equal(new[,] { { 1, 1, 0 }, { 1, 1, 1 } }, AplEngine.AFind("", new[] { "ab", "xyz" }));
         }
 
         [Fact]
@@ -93,6 +95,15 @@ namespace WELROFEN.AplEngine.Tests
             var three = 3.ADeal(10);
             Assert.Equal(3, three.Distinct().Count());
             Assert.All(three, v => Assert.InRange(v, 0, 9));
+        }
+
+        [Fact]
+        public void RollsFromSeveralThreadsKeepTheSharedGeneratorWorking()
+        {
+            var bounds = Enumerable.Repeat(1000, 10000).ToArray();
+            var square = bounds.ARho(100, 100);
+            Parallel.For(0, 200, i => { if (i % 2 == 0) bounds.ARoll(); else square.ARoll(); });
+            Assert.True(bounds.ARoll().Distinct().Count() > 1);
         }
     }
 }

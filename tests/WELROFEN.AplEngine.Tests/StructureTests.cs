@@ -32,6 +32,7 @@ namespace WELROFEN.AplEngine.Tests
         {
             Assert.Equal(new[] { 3, 4, 5, 1, 2 }, new[] { 1, 2, 3, 4, 5 }.ARotate(2));
             Assert.Equal(new[] { 4, 5, 1, 2, 3 }, new[] { 1, 2, 3, 4, 5 }.ARotate(-2));
+            Assert.Empty(new int[0].ARotate(3));
             var m = new[,] { { 1, 2, 3 }, { 4, 5, 6 } };
             Assert.Equal(new[,] { { 4, 5, 6 }, { 1, 2, 3 } }, m.ARotate(0));
             Assert.Equal(new[,] { { 2, 3, 1 }, { 5, 6, 4 } }, m.ARotate(1, 1));
