@@ -45,6 +45,10 @@ namespace WELROFEN.AplEngine.Tests
             Assert.Equal(new[,] { { 2.0, 2.0 }, { 1.0, 4.0 } }, cube.ADivideReduce());
             Assert.Equal(new[,] { { 4.0, 2.0 }, { 0.5, 1.0 } }, cube.ADivideReduce(0));
             Assert.Equal(new[,] { { 4.0, 4.0 }, { 0.5, 2.0 } }, cube.ADivideReduce(1));
+            var ints = new[,,] { { { 8, 4 }, { 2, 1 } }, { { 2, 2 }, { 4, 1 } } };
+            Assert.Equal(new[,] { { 2, 2 }, { 1, 4 } }, ints.ADivideReduce());
+            Assert.Equal(new[,] { { 4, 2 }, { 0, 1 } }, ints.ADivideReduce(0));
+            Assert.Equal(new[] { 4, 0 }, new[,] { { 8, 4, 2 }, { 2, 4, 1 } }.ADivideReduce(1));
         }
 
         [Fact]
