@@ -1,5 +1,4 @@
 using System;
-using Abacus = WELROFEN.AplEngine.AplEngine;
 
 namespace WELROFEN.AplEngine {
 	public static partial class AplEngine {
@@ -203,142 +202,142 @@ namespace WELROFEN.AplEngine {
 			AplEngine.CheckLicense();
 			// Booleans are compared through their Int32 conversions, so the result holds only as
 			// long as ToInt32 maps true and false to different values.
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[] ANe(this Boolean larg, Boolean[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[,] ANe(this Boolean larg, Boolean[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[,,] ANe(this Boolean larg, Boolean[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean ANe(this Boolean larg, Int32 rarg) {
 			AplEngine.CheckLicense();
 			// The flag is converted to Int32 before comparing, so whether true equals a given
 			// integer depends entirely on what ToInt32 returns.
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[] ANe(this Boolean larg, Int32[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean larg, Int32[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[,,] ANe(this Boolean larg, Int32[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean ANe(this Boolean larg, Double rarg) {
 			AplEngine.CheckLicense();
 			// Comparing a Boolean with a Double widens the flag to Double, while comparing it with
 			// an Int32 converts it to Int32 instead.
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[] ANe(this Boolean larg, Double[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean larg, Double[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,,] ANe(this Boolean larg, Double[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean ANe(this Boolean larg, String rarg) {
 			AplEngine.CheckLicense();
 			// When either side is text, the other side is turned into text through ToString<T> and
 			// the two strings are compared, so the outcome depends on how that method formats the
 			// value.
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[] ANe(this Boolean larg, String[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean larg, String[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[,,] ANe(this Boolean larg, String[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[] ANe(this Boolean[] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
 			// Both sides are converted to Int32 arrays, and the Int32 overloads then check the
 			// license again.
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[] ANe(this Boolean[] larg, Boolean[] rarg) {
 			AplEngine.CheckLicense();
 			// The Int32-array overload sizes its result from larg, so rarg must be at least as
 			// long as larg.
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[] ANe(this Boolean[] larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[] ANe(this Boolean[] larg, Int32[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[] ANe(this Boolean[] larg, Double rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[] ANe(this Boolean[] larg, Double[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[] ANe(this Boolean[] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[] ANe(this Boolean[] larg, String[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, Boolean[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, Int32[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, Double rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, Double[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Boolean[,] larg, String[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		/// <summary>
 		/// Three-dimensional Boolean arrays follow the same path as the two-dimensional ones:
@@ -346,19 +345,19 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean[,,] ANe(this Boolean[,,] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[,,] ANe(this Boolean[,,] larg, Boolean[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg.ToInt32());
+			return AplEngine.ANe(larg.ToInt32(), rarg.ToInt32());
 		}
 		public static Boolean[,,] ANe(this Boolean[,,] larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		public static Boolean[,,] ANe(this Boolean[,,] larg, Int32[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToInt32(), rarg);
+			return AplEngine.ANe(larg.ToInt32(), rarg);
 		}
 		/// <summary>
 		/// The flags are widened to Double, so the comparison with the scalar is an exact
@@ -366,19 +365,19 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean[,,] ANe(this Boolean[,,] larg, Double rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,,] ANe(this Boolean[,,] larg, Double[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,,] ANe(this Boolean[,,] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		public static Boolean[,,] ANe(this Boolean[,,] larg, String[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Boolean>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Boolean>(larg), rarg);
 		}
 		#endregion Boolean
 		#region Int32
@@ -388,19 +387,19 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean ANe(this Int32 larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean[] ANe(this Int32 larg, Boolean[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean[,] ANe(this Int32 larg, Boolean[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean[,,] ANe(this Int32 larg, Boolean[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean ANe(this Int32 larg, Int32 rarg) {
 			AplEngine.CheckLicense();
@@ -441,48 +440,48 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean ANe(this Int32 larg, Double rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[] ANe(this Int32 larg, Double[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,] ANe(this Int32 larg, Double[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,,] ANe(this Int32 larg, Double[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean ANe(this Int32 larg, String rarg) {
 			AplEngine.CheckLicense();
 			// The integer is formatted as text before comparing, so 3 compared with "3.0" depends
 			// on the text ToString<Int32> produces rather than on numeric value.
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		public static Boolean[] ANe(this Int32 larg, String[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Int32 larg, String[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		public static Boolean[,,] ANe(this Int32 larg, String[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		/// <summary>
 		/// The flag is converted to Int32 and compared against every element of larg.
 		/// </summary>
 		public static Boolean[] ANe(this Int32[] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean[] ANe(this Int32[] larg, Boolean[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		/// <summary>
 		/// The result takes the shape of larg because the array is on the left.
@@ -507,27 +506,27 @@ namespace WELROFEN.AplEngine {
 		}
 		public static Boolean[] ANe(this Int32[] larg, Double rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[] ANe(this Int32[] larg, Double[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[] ANe(this Int32[] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		public static Boolean[] ANe(this Int32[] larg, String[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Int32[,] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean[,] ANe(this Int32[,] larg, Boolean[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		/// <summary>
 		/// Each element of the matrix is compared with the same scalar, and the result has the same
@@ -554,19 +553,19 @@ namespace WELROFEN.AplEngine {
 		}
 		public static Boolean[,] ANe(this Int32[,] larg, Double rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,] ANe(this Int32[,] larg, Double[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,] ANe(this Int32[,] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Int32[,] larg, String[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		/// <summary>
 		/// Boolean operands are converted to Int32 before comparing, so the result has the shape of
@@ -574,11 +573,11 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean[,,] ANe(this Int32[,,] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean[,,] ANe(this Int32[,,] larg, Boolean[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToInt32());
+			return AplEngine.ANe(larg, rarg.ToInt32());
 		}
 		public static Boolean[,,] ANe(this Int32[,,] larg, Int32 rarg) {
 			AplEngine.CheckLicense();
@@ -600,19 +599,19 @@ namespace WELROFEN.AplEngine {
 		}
 		public static Boolean[,,] ANe(this Int32[,,] larg, Double rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,,] ANe(this Int32[,,] larg, Double[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg.ToDouble(), rarg);
+			return AplEngine.ANe(larg.ToDouble(), rarg);
 		}
 		public static Boolean[,,] ANe(this Int32[,,] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		public static Boolean[,,] ANe(this Int32[,,] larg, String[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Int32>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Int32>(larg), rarg);
 		}
 		#endregion Int32
 		#region Double
@@ -622,19 +621,19 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean ANe(this Double larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[] ANe(this Double larg, Boolean[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,] ANe(this Double larg, Boolean[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,,] ANe(this Double larg, Boolean[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		/// <summary>
 		/// The integer is widened so the comparison is done in Double; 2.5 compared with 2 gives
@@ -642,19 +641,19 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean ANe(this Double larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[] ANe(this Double larg, Int32[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,] ANe(this Double larg, Int32[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,,] ANe(this Double larg, Int32[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		/// <summary>
 		/// Exact IEEE comparison with no tolerance: 0.1 + 0.2 compared with 0.3 gives true, NaN is
@@ -698,38 +697,38 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean ANe(this Double larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[] ANe(this Double larg, String[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Double larg, String[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[,,] ANe(this Double larg, String[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		/// <summary>
 		/// The flag becomes a Double and is compared exactly against every element of larg.
 		/// </summary>
 		public static Boolean[] ANe(this Double[] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[] ANe(this Double[] larg, Boolean[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[] ANe(this Double[] larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[] ANe(this Double[] larg, Int32[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		/// <summary>
 		/// Exact inequality for each element against one scalar; a NaN element always gives true.
@@ -753,27 +752,27 @@ namespace WELROFEN.AplEngine {
 		}
 		public static Boolean[] ANe(this Double[] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[] ANe(this Double[] larg, String[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Double[,] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,] ANe(this Double[,] larg, Boolean[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,] ANe(this Double[,] larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,] ANe(this Double[,] larg, Int32[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		/// <summary>
 		/// The shape comes from larg; every element is compared exactly with the scalar.
@@ -799,27 +798,27 @@ namespace WELROFEN.AplEngine {
 		}
 		public static Boolean[,] ANe(this Double[,] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[,] ANe(this Double[,] larg, String[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[,,] ANe(this Double[,,] larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,,] ANe(this Double[,,] larg, Boolean[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,,] ANe(this Double[,,] larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		public static Boolean[,,] ANe(this Double[,,] larg, Int32[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, rarg.ToDouble());
+			return AplEngine.ANe(larg, rarg.ToDouble());
 		}
 		/// <summary>
 		/// The shape comes from larg; every element is compared exactly with the scalar.
@@ -848,11 +847,11 @@ namespace WELROFEN.AplEngine {
 		}
 		public static Boolean[,,] ANe(this Double[,,] larg, String rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		public static Boolean[,,] ANe(this Double[,,] larg, String[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(Abacus.ToString<Double>(larg), rarg);
+			return AplEngine.ANe(AplEngine.ToString<Double>(larg), rarg);
 		}
 		#endregion Double
 		#region String
@@ -862,19 +861,19 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean ANe(this String larg, Boolean rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Boolean>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Boolean>(rarg));
 		}
 		public static Boolean[] ANe(this String larg, Boolean[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Boolean>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Boolean>(rarg));
 		}
 		public static Boolean[,] ANe(this String larg, Boolean[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Boolean>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Boolean>(rarg));
 		}
 		public static Boolean[,,] ANe(this String larg, Boolean[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Boolean>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Boolean>(rarg));
 		}
 		/// <summary>
 		/// The integer is formatted through ToString&lt;Int32&gt; and compared as text, so "03"
@@ -882,19 +881,19 @@ namespace WELROFEN.AplEngine {
 		/// </summary>
 		public static Boolean ANe(this String larg, Int32 rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Int32>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Int32>(rarg));
 		}
 		public static Boolean[] ANe(this String larg, Int32[] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Int32>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Int32>(rarg));
 		}
 		public static Boolean[,] ANe(this String larg, Int32[,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Int32>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Int32>(rarg));
 		}
 		public static Boolean[,,] ANe(this String larg, Int32[,,] rarg) {
 			AplEngine.CheckLicense();
-			return Abacus.ANe(larg, Abacus.ToString<Int32>(rarg));
+			return AplEngine.ANe(larg, AplEngine.ToString<Int32>(rarg));
 		}
 		#endregion String
 		#endregion Ne
