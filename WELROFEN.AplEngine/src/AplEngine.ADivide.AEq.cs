@@ -1,7 +1,7 @@
 namespace WELROFEN.AplEngine {
 	public static partial class AplEngine {
 
-		#region Operator E: Egal (=)
+		#region Divide and Eq
 
 		#region  Divide
 
@@ -161,7 +161,7 @@ namespace WELROFEN.AplEngine {
 
 		#endregion
 
-		#region  Dyadic
+		#region  Eq
 
 		#region  Scalars
 

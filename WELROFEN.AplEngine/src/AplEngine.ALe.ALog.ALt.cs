@@ -6,7 +6,7 @@ namespace WELROFEN.AplEngine
 	{
 		#region Le
 
-		#region Var
+		#region Vectors
 		/// <summary>
 		/// Each element is compared with the one scalar, so the result has exactly larg's length.
 		/// An empty larg gives an empty result. A NaN element compares as false.
@@ -34,7 +34,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Matricee
+		#region Matrices
 		/// <summary>
 		/// Converts the right argument to double and delegates. The callee checks the licence
 		/// again, so this overload checks it twice.
@@ -86,7 +86,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Array3D
+		#region Cubes
 		/// <summary>
 		/// Converts the right argument to double and delegates to the double overloads below.
 		/// </summary>
@@ -143,7 +143,7 @@ namespace WELROFEN.AplEngine
 
 		#region Log
 
-		#region Var
+		#region Scalars
 		/// <summary>
 		/// Converts to int first, so false gives Math.Log(0), which is negative infinity, and true
 		/// gives Math.Log(1), which is 0.
@@ -168,7 +168,7 @@ namespace WELROFEN.AplEngine
 			return Math.Log(larg);
 		}
 		#endregion
-		#region Matricee
+		#region Vectors
 		/// <summary>
 		/// Converts the booleans to ints, then takes the natural log of each. Every false element
 		/// becomes negative infinity.
@@ -201,7 +201,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Array2D
+		#region Matrices
 		/// <summary>
 		/// Converts to int and reuses the int matrix overload, which performs its own licence
 		/// check.
@@ -233,7 +233,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Array3d
+		#region Cubes
 		/// <summary>
 		/// Converts to int and reuses the int 3D overload.
 		/// </summary>
@@ -267,8 +267,8 @@ namespace WELROFEN.AplEngine
 		}
 		#endregion
 
-		#region Fonction + scalaire
-		#region Var
+		#region Dyadic, bool rarg
+		#region Scalars
 		/// <summary>
 		/// Delegates to ALog(int, int), whose left operand is the base: ToInt32(larg) is the base
 		/// and ToInt32(rarg) is the value.
@@ -295,7 +295,7 @@ namespace WELROFEN.AplEngine
 			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
-		#region Matricee+
+		#region Vectors
 		/// <summary>
 		/// Delegates to ALog(int[], int), so every element of larg is a base for the scalar
 		/// ToInt32(rarg).
@@ -353,7 +353,7 @@ namespace WELROFEN.AplEngine
 			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
-		#region Array2D+
+		#region Matrices
 		/// <summary>
 		/// Every cell of larg is a base for the converted rarg scalar.
 		/// </summary>
@@ -403,7 +403,7 @@ namespace WELROFEN.AplEngine
 			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
-		#region Array3d+
+		#region Cubes
 		/// <summary>
 		/// Every cell of larg is a base for the converted rarg scalar.
 		/// </summary>
@@ -454,8 +454,8 @@ namespace WELROFEN.AplEngine
 		}
 		#endregion
 		#endregion
-		#region Fonction scalaire +
-		#region Var
+		#region Dyadic, int rarg
+		#region Scalars
 		/// <summary>
 		/// Delegates with ToInt32(larg) as the base and rarg as the value.
 		/// </summary>
@@ -483,7 +483,7 @@ namespace WELROFEN.AplEngine
 			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
-		#region Matricee+
+		#region Vectors
 		/// <summary>
 		/// Delegates to ALog(int[], int), each element of larg being a base for rarg.
 		/// </summary>
@@ -554,7 +554,7 @@ namespace WELROFEN.AplEngine
 			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
-		#region Array2D+
+		#region Matrices
 		public static double[,] ALog(this bool[,] larg, int rarg)
 		{
 			CheckLicense();
@@ -622,7 +622,7 @@ namespace WELROFEN.AplEngine
 			return ALog(larg, ToDouble(rarg));
 		}
 		#endregion
-		#region Array3d+
+		#region Cubes
 		public static double[,,] ALog(this bool[,,] larg, int rarg)
 		{
 			CheckLicense();
@@ -694,8 +694,8 @@ namespace WELROFEN.AplEngine
 		}
 		#endregion
 		#endregion
-		#region Fonction + scalaire
-		#region Var
+		#region Dyadic, double rarg
+		#region Scalars
 		/// <summary>
 		/// Delegates to ALog(double, double) with the converted larg as the base and rarg as the
 		/// value.
@@ -720,7 +720,7 @@ namespace WELROFEN.AplEngine
 			return Math.Log(rarg, larg);
 		}
 		#endregion
-		#region Matricee+
+		#region Vectors
 		public static double[] ALog(this bool[] larg, double rarg)
 		{
 			CheckLicense();
@@ -786,7 +786,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Array2D+
+		#region Matrices
 		public static double[,] ALog(this bool[,] larg, double rarg)
 		{
 			CheckLicense();
@@ -854,7 +854,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Array3d+
+		#region Cubes
 		public static double[,,] ALog(this bool[,,] larg, double rarg)
 		{
 			CheckLicense();
@@ -931,7 +931,7 @@ namespace WELROFEN.AplEngine
 
 		#region Lt
 
-		#region Var
+		#region Scalars
 		/// <summary>
 		/// Booleans compare as 0 and 1, so the result is true only for false &lt; true.
 		/// </summary>
@@ -968,7 +968,7 @@ namespace WELROFEN.AplEngine
 			return larg < rarg;
 		}
 		#endregion
-		#region Matricee
+		#region Vectors
 		/// <summary>
 		/// The scalar larg, converted to 0 or 1, is compared against every element.
 		/// </summary>
@@ -1038,7 +1038,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Array2D
+		#region Matrices
 		/// <summary>
 		/// Converts both operands to int and delegates to the scalar-versus-matrix overload.
 		/// </summary>
@@ -1105,7 +1105,7 @@ namespace WELROFEN.AplEngine
 			return result;
 		}
 		#endregion
-		#region Array3D
+		#region Cubes
 		/// <summary>
 		/// Booleans become 0 and 1 before the comparison is delegated to the int overload.
 		/// </summary>

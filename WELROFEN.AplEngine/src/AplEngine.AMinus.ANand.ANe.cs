@@ -115,7 +115,7 @@ namespace WELROFEN.AplEngine {
 		}
 		#endregion Math
 
-		#region And
+		#region Nand
 		public static Boolean ANand(this Boolean larg, Boolean rarg) {
 			AplEngine.CheckLicense();
 			// NAND is true unless both operands are true, so ANand(true, true) is false and every
@@ -194,7 +194,7 @@ namespace WELROFEN.AplEngine {
 						result[i, j, k] = !larg[i, j, k] || !rarg[i, j, k];
 			return result;
 		}
-		#endregion And
+		#endregion Nand
 
 		#region Ne
 		#region Boolean

@@ -8,7 +8,7 @@ namespace WELROFEN.AplEngine
 
     public static partial class AplEngine
     {
-        #region APL Functions
+        #region Rotate
 
         /// <summary>
         /// Each operation checks the licence first, before any work is done on the arguments.
