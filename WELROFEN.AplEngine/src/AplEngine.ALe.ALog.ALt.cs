@@ -160,7 +160,7 @@ namespace WELROFEN.AplEngine
 		public static double ALog(this int larg)
 		{
 			CheckLicense();
-			return Math.Log((double)larg);
+			return Math.Log(larg);
 		}
 		public static double ALog(this double larg)
 		{
@@ -186,7 +186,7 @@ namespace WELROFEN.AplEngine
 			CheckLicense();
 			double[] result = new double[larg.Length];
 			for (int i = 0; i < larg.Length; i++)
-				result[i] = Math.Log((double)larg[i]);
+				result[i] = Math.Log(larg[i]);
 			return result;
 		}
 		/// <summary>
@@ -220,7 +220,7 @@ namespace WELROFEN.AplEngine
 			double[,] result = new double[larg.GetLength(0), larg.GetLength(1)];
 			for (int i = 0; i < larg.GetLength(0); i++)
 				for (int j = 0; j < larg.GetLength(1); j++)
-					result[i, j] = Math.Log((double)larg[i, j]);
+					result[i, j] = Math.Log(larg[i, j]);
 			return result;
 		}
 		public static double[,] ALog(this double[,] larg)
@@ -252,7 +252,7 @@ namespace WELROFEN.AplEngine
 			for (int i = 0; i < larg.GetLength(0); i++)
 				for (int j = 0; j < larg.GetLength(1); j++)
 					for (int k = 0; k < larg.GetLength(2); k++)
-						result[i, j, k] = Math.Log((double)larg[i, j, k]);
+						result[i, j, k] = Math.Log(larg[i, j, k]);
 			return result;
 		}
 		public static double[,,] ALog(this double[,,] larg)

@@ -112,7 +112,7 @@ namespace WELROFEN.AplEngine
             // object, such as ToString and Equals. Overloads share a name, which is why Distinct
             // is applied after sorting.
             MethodInfo[] methodList = typeof(AplEngine).GetMethods();
-            var q = from m in methodList orderby m.Name select m.Name into md select md;
+            var q = from m in methodList orderby m.Name select m.Name;
             return q.Distinct<string>().ToArray<string>();
         }
 
@@ -129,7 +129,7 @@ namespace WELROFEN.AplEngine
             // For extension methods the first parameter is the operand, so this lists the
             // operations that accept a T on the left. Only exact type matches count: generic
             // methods such as AUnique<T> take T[] as an open type and are never listed.
-            var q = from m in methodList where m.GetParameters().Count() > 0 && m.GetParameters().First().ParameterType == typeof(T) orderby m.Name select m.Name into md select md;
+            var q = from m in methodList where m.GetParameters().Count() > 0 && m.GetParameters().First().ParameterType == typeof(T) orderby m.Name select m.Name;
             return q.Distinct<string>().ToArray<string>();
         }
 
@@ -215,7 +215,7 @@ namespace WELROFEN.AplEngine
             CheckLicense();
             // Large arguments overflow to positive infinity (for example, exp(710) is infinity),
             // and very negative ones underflow to 0.
-            return Math.Exp((double)larg);
+            return Math.Exp(larg);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace WELROFEN.AplEngine
             // empty result.
             var Result = new double[larg.Length];
             for (int i = 0; i < larg.Length; i += 1)
-                Result[i] = System.Math.Exp((double)larg[i]);
+                Result[i] = System.Math.Exp(larg[i]);
             return Result;
         }
 
@@ -249,7 +249,7 @@ namespace WELROFEN.AplEngine
             var Result = new double[larg.GetLength(0), larg.GetLength(1)];
             for (int i = 0; i < larg.GetLength(0); i += 1)
                 for (int j = 0; j < larg.GetLength(1); j += 1)
-                    Result[i, j] = System.Math.Exp((double)larg[i, j]);
+                    Result[i, j] = System.Math.Exp(larg[i, j]);
             return Result;
         }
 
@@ -266,7 +266,7 @@ namespace WELROFEN.AplEngine
             for (int i = 0; i < larg.GetLength(0); i += 1)
                 for (int j = 0; j < larg.GetLength(1); j += 1)
                     for (int k = 0; k < larg.GetLength(2); k += 1)
-                        Result[i, j, k] = System.Math.Exp((double)larg[i, j, k]);
+                        Result[i, j, k] = System.Math.Exp(larg[i, j, k]);
             return Result;
         }
 
