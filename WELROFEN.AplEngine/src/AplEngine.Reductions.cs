@@ -54,18 +54,18 @@ namespace WELROFEN.AplEngine
         // result cell is still filled exactly once.
         for (index = 0; index < values.GetLength(2); ++index)
         {
-          int dummy;
-          for (dummy = 0; dummy < values.GetLength(1); ++dummy)
+          int index1;
+          for (index1 = 0; index1 < values.GetLength(1); ++index1)
           {
             // Int32.MaxValue is the seed, so an empty reduced dimension leaves that value in the
             // cell. Any real element replaces it.
-            result[dummy, index] = int.MaxValue;
+            result[index1, index] = int.MaxValue;
             int index2;
             // For the sample, cell [1,2] takes the minimum of 6, 8 and 5, which is 5.
             for (index2 = 0; index2 < values.GetLength(0); ++index2)
-              result[dummy, index] = Math.Min(
-                result[dummy, index], 
-              values[index2, dummy, index]);
+              result[index1, index] = Math.Min(
+                result[index1, index], 
+              values[index2, index1, index]);
           }
         }
         return result;
@@ -144,10 +144,10 @@ namespace WELROFEN.AplEngine
     {
       // The seed of Double.MaxValue is what an empty vector returns. It is not positive infinity.
       AplEngine.CheckLicense();
-      double num1 = double.MaxValue;
+      double result = double.MaxValue;
       for (int index = 0; index < values.Length; index = index + 1)
-        num1 = Math.Min(num1, values[index]);
-      return num1;
+        result = Math.Min(result, values[index]);
+      return result;
     }
 
     /// <summary> 
@@ -316,16 +316,16 @@ namespace WELROFEN.AplEngine
         result = new double[values.GetLength(1), values.GetLength(2)];
         for (index = 0; index < values.GetLength(1); ++index)
         {
-          int dummy;
-          for (dummy = 0; dummy < values.GetLength(2); ++dummy)
+          int index1;
+          for (index1 = 0; index1 < values.GetLength(2); ++index1)
           {
             // The seed is what an empty leading dimension produces for every cell.
-            result[index, dummy] = double.MaxValue;
+            result[index, index1] = double.MaxValue;
             int index2;
             for (index2 = 0; index2 < values.GetLength(0); ++index2)
-              result[index, dummy] = Math.Min(
-                result[index, dummy], 
-              values[index2, index, dummy]);
+              result[index, index1] = Math.Min(
+                result[index, index1], 
+              values[index2, index, index1]);
           }
         }
         return result;
@@ -405,10 +405,10 @@ namespace WELROFEN.AplEngine
     {
       AplEngine.CheckLicense();
       // Int32.MinValue is the seed and is also the result for an empty vector.
-      int num1 = int.MinValue;
+      int result = int.MinValue;
       for (int index = 0; index < values.Length; index = index + 1)
-        num1 = Math.Max(num1, values[index]);
-      return num1;
+        result = Math.Max(result, values[index]);
+      return result;
     }
 
     /// <summary> 
@@ -575,16 +575,16 @@ namespace WELROFEN.AplEngine
         // before it is compared.
         for (index = 0; index < values.GetLength(2); ++index)
         {
-          int dummy;
-          for (dummy = 0; dummy < values.GetLength(1); ++dummy)
+          int index1;
+          for (index1 = 0; index1 < values.GetLength(1); ++index1)
           {
             // An empty leading dimension leaves Int32.MinValue in every cell.
-            result[dummy, index] = int.MinValue;
+            result[index1, index] = int.MinValue;
             int index2;
             for (index2 = 0; index2 < values.GetLength(0); ++index2)
-              result[dummy, index] = Math.Max(
-                result[dummy, index], 
-              values[index2, dummy, index]);
+              result[index1, index] = Math.Max(
+                result[index1, index], 
+              values[index2, index1, index]);
           }
         }
         return result;
@@ -663,10 +663,10 @@ namespace WELROFEN.AplEngine
       AplEngine.CheckLicense();
       // Double.MinValue is the most negative finite double, not negative infinity. It is what an
       // empty vector returns.
-      double num1 = double.MinValue;
+      double result = double.MinValue;
       for (int index = 0; index < values.Length; index = index + 1)
-        num1 = Math.Max(num1, values[index]);
-      return num1;
+        result = Math.Max(result, values[index]);
+      return result;
     }
 
     /// <summary> 
@@ -827,15 +827,15 @@ namespace WELROFEN.AplEngine
         result = new double[values.GetLength(1), values.GetLength(2)];
         for (index = 0; index < values.GetLength(1); ++index)
         {
-          int dummy;
-          for (dummy = 0; dummy < values.GetLength(2); ++dummy)
+          int index1;
+          for (index1 = 0; index1 < values.GetLength(2); ++index1)
           {
-            result[index, dummy] = double.MinValue;
+            result[index, index1] = double.MinValue;
             int index2;
             for (index2 = 0; index2 < values.GetLength(0); ++index2)
-              result[index, dummy] = Math.Max(
-                result[index, dummy], 
-              values[index2, index, dummy]);
+              result[index, index1] = Math.Max(
+                result[index, index1], 
+              values[index2, index, index1]);
           }
         }
         return result;
@@ -936,10 +936,10 @@ namespace WELROFEN.AplEngine
     {
       AplEngine.CheckLicense();
       // The loop counts true elements. An empty array returns zero.
-      int num1 = 0;
+      int result = 0;
       for (int index = 0; index < values.Length; index = index + 1)
-        num1 += values[index] ? 1 : 0;
-      return num1;
+        result += values[index] ? 1 : 0;
+      return result;
     }
 
     /// <summary> 
@@ -965,10 +965,10 @@ namespace WELROFEN.AplEngine
     {
       AplEngine.CheckLicense();
       // Int sums can pass Int32.MaxValue and wrap around in an unchecked context.
-      int num1 = 0;
+      int result = 0;
       for (int index = 0; index < values.Length; index = index + 1)
-        num1 += values[index];
-      return num1;
+        result += values[index];
+      return result;
     }
 
     /// <summary>
@@ -1502,10 +1502,10 @@ namespace WELROFEN.AplEngine
       AplEngine.CheckLicense();
       // An empty vector returns 0.0. Floating-point rounding depends on the order of the
       // additions, which here is index order.
-      double num1 = 0.0;
+      double result = 0.0;
       for (int index = 0; index < values.Length; index = index + 1)
-        num1 += values[index];
-      return num1;
+        result += values[index];
+      return result;
     }
 
     /// <summary>
@@ -1793,12 +1793,12 @@ namespace WELROFEN.AplEngine
       AplEngine.CheckLicense();
       if (values.Length == 0)
         return 1;
-      int num1 = 1;
+      int result = 1;
       // Products of ints can overflow silently in an unchecked context. For example, 65536*65536
       // wraps to zero.
       for (int index = 0; index < values.Length; ++index)
-        num1 *= values[index];
-      return num1;
+        result *= values[index];
+      return result;
     }
 
     /// <summary>
@@ -2125,10 +2125,10 @@ namespace WELROFEN.AplEngine
       AplEngine.CheckLicense();
       if (values.Length == 0)
         return 1.0;
-      double num1 = 1.0;
+      double result = 1.0;
       for (int index = 0; index < values.Length; ++index)
-        num1 *= values[index];
-      return num1;
+        result *= values[index];
+      return result;
     }
 
     /// <summary>
