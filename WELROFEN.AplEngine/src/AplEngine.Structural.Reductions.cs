@@ -348,13 +348,14 @@ namespace WELROFEN.AplEngine
             // default(T), so taking 5 from 1 2 3 gives 1 2 3 0 0 for int.
             var min = Math.Min(abs, vector.Length);
             var ret = new T[abs];
-            var x1 = 0; var x2 = 0;
+            var retOffset = 0; var vectorOffset = 0;
             // A negative n takes from the end: the copy starts min slots before the end of both
             // arrays, so the result is right-aligned and any padding is default(T) at the front.
-            // Example: vector 1 2 3 with n = -5 gives x1 = 2, x2 = 0, result 0 0 1 2 3.
-            if (n < 0) { CheckLicense(); x1 = ret.GetLength(0) - min; x2 = vector.GetLength(0) - min; } // Set the starting positions to calculate the offsets for moving the hypercubes
+            // Example: vector 1 2 3 with n = -5 gives retOffset = 2 and vectorOffset = 0, so the
+            // result is 0 0 1 2 3.
+            if (n < 0) { CheckLicense(); retOffset = ret.GetLength(0) - min; vectorOffset = vector.GetLength(0) - min; } // Set the starting positions to calculate the offsets for moving the hypercubes
             for (var i1 = 0; i1 < min; i1++)
-                ret[x1 + i1] = vector[x2 + i1];
+                ret[retOffset + i1] = vector[vectorOffset + i1];
             return ret;
         }
 
@@ -366,15 +367,15 @@ namespace WELROFEN.AplEngine
             var minR = Math.Min(absR, matrix.GetLength(0));
             var minC = Math.Min(absC, matrix.GetLength(1));
             var ret = new T[absR, absC];
-            var x1 = 0; var x3 = 0;
-            var x2 = 0; var x4 = 0;
+            var retRow = 0; var matrixRow = 0;
+            var retCol = 0; var matrixCol = 0;
             // Row and column offsets are worked out separately, so each axis can take from the
             // front or the back on its own, with the same right alignment as the vector overload.
-            if (rows < 0) { CheckLicense(); x1 = ret.GetLength(0) - minR; x3 = matrix.GetLength(0) - minR; }
-            if (cols < 0) { CheckLicense(); x2 = ret.GetLength(1) - minC; x4 = matrix.GetLength(1) - minC; }
+            if (rows < 0) { CheckLicense(); retRow = ret.GetLength(0) - minR; matrixRow = matrix.GetLength(0) - minR; }
+            if (cols < 0) { CheckLicense(); retCol = ret.GetLength(1) - minC; matrixCol = matrix.GetLength(1) - minC; }
             for (var i1 = 0; i1 < minR; i1++)
                 for (var i2 = 0; i2 < minC; i2++)
-                    ret[x1 + i1, x2 + i2] = matrix[x3 + i1, x4 + i2];
+                    ret[retRow + i1, retCol + i2] = matrix[matrixRow + i1, matrixCol + i2];
             return ret;
         }
 
@@ -388,18 +389,18 @@ namespace WELROFEN.AplEngine
             var minR = Math.Min(absR, array.GetLength(1));
             var minC = Math.Min(absC, array.GetLength(2));
             var ret = new T[absP, absR, absC];
-            var x1 = 0; var x4 = 0;
-            var x2 = 0; var x5 = 0;
-            var x3 = 0; var x6 = 0;
+            var retPlane = 0; var arrayPlane = 0;
+            var retRow = 0; var arrayRow = 0;
+            var retCol = 0; var arrayCol = 0;
             // Each axis takes from its end only when its own count is negative; the other axes
             // still start at zero.
-            if (planes < 0) { CheckLicense(); x1 = ret.GetLength(0) - minP; x4 = array.GetLength(0) - minP; }
-            if (rows < 0) { CheckLicense(); x2 = ret.GetLength(1) - minR; x5 = array.GetLength(1) - minR; }
-            if (cols < 0) { CheckLicense(); x3 = ret.GetLength(2) - minC; x6 = array.GetLength(2) - minC; }
+            if (planes < 0) { CheckLicense(); retPlane = ret.GetLength(0) - minP; arrayPlane = array.GetLength(0) - minP; }
+            if (rows < 0) { CheckLicense(); retRow = ret.GetLength(1) - minR; arrayRow = array.GetLength(1) - minR; }
+            if (cols < 0) { CheckLicense(); retCol = ret.GetLength(2) - minC; arrayCol = array.GetLength(2) - minC; }
             for (var i1 = 0; i1 < minP; i1++)
                 for (var i2 = 0; i2 < minR; i2++)
                     for (var i3 = 0; i3 < minC; i3++)
-                        ret[x1 + i1, x2 + i2, x3 + i3] = array[x4 + i1, x5 + i2, x6 + i3];
+                        ret[retPlane + i1, retRow + i2, retCol + i3] = array[arrayPlane + i1, arrayRow + i2, arrayCol + i3];
             return ret;
         }
         #endregion
