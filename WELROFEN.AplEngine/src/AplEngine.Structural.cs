@@ -51,7 +51,7 @@ namespace WELROFEN.AplEngine
             CheckLicense();
             int[] x;
             // The pool starts as 0, 1, ..., val2-1; for val2 = 5 that is 0 1 2 3 4.
-            int[] myVals=val2.AIota();
+            int[] pool=val2.AIota();
             // n is the last index of the part of the pool still available; it drops by one after
             // every pick.
             int n = val2 - 1;
@@ -70,12 +70,12 @@ namespace WELROFEN.AplEngine
                     CheckLicense();
                     // Picks an index in 0..n inclusive, so only values still left in the pool can
                     // be chosen.
-                    int otherVal = random.Next(n + 1);
-                    x[i] = myVals[otherVal];
+                    int pick = random.Next(n + 1);
+                    x[i] = pool[pick];
                     // Moving the last available value into the picked slot removes the picked
                     // value without shifting the array. With pool 0 1 2 3 4 and pick 1, the pool
                     // becomes 0 4 2 3 and n becomes 3.
-                    myVals[otherVal] = myVals[n];
+                    pool[pick] = pool[n];
                 }
                 // Shrinking n outside the lock is enough, because n is local to this call.
                 n--;
@@ -444,14 +444,14 @@ namespace WELROFEN.AplEngine
                 throw new Exception("LENGTH ERROR");
 
             // expand
-            char[] charExs = new char[b.Length];
+            char[] expanded = new char[b.Length];
             // nextElement advances only on true flags, so the characters of value keep their
             // order. The mask 1 0 1 with "ab" gives "a b".
             int nextElement = 0;
             for (int i = 0; i < b.Length; i++)
-                if (b[i]) charExs[i] = chrs[nextElement++];
-                else charExs[i] = ' ';
-            return new string(charExs);
+                if (b[i]) expanded[i] = chrs[nextElement++];
+                else expanded[i] = ' ';
+            return new string(expanded);
 
         }
 
