@@ -11,7 +11,7 @@ namespace WELROFEN.AplEngine
     /// </summary>
     /// <param name="values"> The <b>3-dimensional</b> array that is to be reduced by this function. </param>
     /// <param name="axis"> 
-    ///   The axis on which trhis reduction function is to be applied.
+    ///   The axis on which this reduction function is to be applied.
     ///   Permissible values are : <c>0..2</c>.
     /// </param>
     /// <returns>
@@ -285,7 +285,7 @@ namespace WELROFEN.AplEngine
     /// </summary>
     /// <param name="values"> The <b>3-dimensional</b> array that is to be reduced by this function. </param>
     /// <param name="axis"> 
-    ///   The axis on which trhis reduction function is to be applied.
+    ///   The axis on which this reduction function is to be applied.
     ///   Permissible values are : <c>0..2</c>.
     /// </param>
     /// <returns>
@@ -542,7 +542,7 @@ namespace WELROFEN.AplEngine
     /// </summary>
     /// <param name="values"> The <b>3-dimensional</b> array that is to be reduced by this function. </param>
     /// <param name="axis"> 
-    ///   The axis on which trhis reduction function is to be applied.
+    ///   The axis on which this reduction function is to be applied.
     ///   Permissible values are : <c>0..2</c>.
     /// </param>
     /// <returns>
@@ -796,7 +796,7 @@ namespace WELROFEN.AplEngine
     /// </summary>
     /// <param name="values"> The <b>3-dimensional</b> array that is to be reduced by this function. </param>
     /// <param name="axis"> 
-    ///   The axis on which trhis reduction function is to be applied.
+    ///   The axis on which this reduction function is to be applied.
     ///   Permissible values are : <c>0..2</c>.
     /// </param>
     /// <returns>
